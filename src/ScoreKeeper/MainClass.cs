@@ -1,0 +1,61 @@
+using System;
+using Gtk;
+
+namespace ScoreKeeper
+{
+	public class MainClass
+	{
+		
+		/// <summary>
+		/// Shared by Main and Player; starts with one row and seven columns to match a player row.
+		/// </summary>
+		static public Table addition = new Table(1,7,false);
+
+		public static void Main(string[] args)
+		{
+			Application.Init();
+			Windu win = new Windu("ScoreKeeper2.0");
+			Entry ent = new Entry("New Player");
+			Button m = new Button("Add");
+
+			//Not resizable so the window doesn't get crazy.
+			win.Resizable = false;
+
+			ent.KeyReleaseEvent += (s, ev) =>
+			{
+				Console.WriteLine(ev.Args.ToString());
+			};
+
+			// when triggered, will add new players with score 
+			m.Clicked += (s, ev) =>
+			{
+				addNewPlayer(ent.Text, win);
+			};
+
+			// places the add button and the name entry
+			addition.Attach(m, x1: 4, x2: 6, y1: 0, y2: 1, xoptions: AttachOptions.Expand, yoptions: AttachOptions.Shrink, xpadding: 0, ypadding: 0);
+			addition.Attach(ent, x1: 1, x2: 4, y1: 0, y2: 1, xoptions: AttachOptions.Expand, yoptions: AttachOptions.Shrink, xpadding: 0, ypadding: 0);
+			win.Add(addition);
+			// Show new additions
+			addition.Show();
+			win.ShowAll();
+			Application.Run();
+		}
+
+		// Add new player
+		static void addNewPlayer(string n, Windu r)
+		{
+			Player l = new Player(n, r);
+			// Resizing even though Resizable is false; the window is requested at full screen
+			// size.
+			Rezise(r);
+		}
+
+		// resize the window to the screen size
+		static void Rezise(Windu r)
+		{
+			r.Resize(addition.Screen.Width, addition.Screen.Height);
+		}
+
+	}
+}
