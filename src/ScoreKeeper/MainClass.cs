@@ -33,8 +33,8 @@ namespace ScoreKeeper
 			};
 
 			// places the add button and the name entry
-			addition.Attach(m, x1: 4, x2: 6, y1: 0, y2: 1, xoptions: AttachOptions.Expand, yoptions: AttachOptions.Shrink, xpadding: 0, ypadding: 0);
-			addition.Attach(ent, x1: 1, x2: 4, y1: 0, y2: 1, xoptions: AttachOptions.Expand, yoptions: AttachOptions.Shrink, xpadding: 0, ypadding: 0);
+			addition.Attach(m, left_attach: 4, right_attach: 6, top_attach: 0, bottom_attach: 1, xoptions: AttachOptions.Expand, yoptions: AttachOptions.Shrink, xpadding: 0, ypadding: 0);
+			addition.Attach(ent, left_attach: 1, right_attach: 4, top_attach: 0, bottom_attach: 1, xoptions: AttachOptions.Expand, yoptions: AttachOptions.Shrink, xpadding: 0, ypadding: 0);
 			win.Add(addition);
 			// Show new additions
 			addition.Show();
