@@ -16,7 +16,7 @@ namespace ScoreKeeper
 			Application.Init();
 			Windu win = new Windu("ScoreKeeper2.0");
 			Entry ent = new Entry("New Player");
-			Button m = new Button("Add");
+			Button add = new Button("Add");
 
 			//Not resizable so the window doesn't get crazy.
 			win.Resizable = false;
@@ -27,13 +27,13 @@ namespace ScoreKeeper
 			};
 
 			// when triggered, will add new players with score 
-			m.Clicked += (s, ev) =>
+			add.Clicked += (s, ev) =>
 			{
 				addNewPlayer(ent.Text, win);
 			};
 
 			// places the add button and the name entry
-			addition.Attach(m, left_attach: 4, right_attach: 6, top_attach: 0, bottom_attach: 1, xoptions: AttachOptions.Expand, yoptions: AttachOptions.Shrink, xpadding: 0, ypadding: 0);
+			addition.Attach(add, left_attach: 4, right_attach: 6, top_attach: 0, bottom_attach: 1, xoptions: AttachOptions.Expand, yoptions: AttachOptions.Shrink, xpadding: 0, ypadding: 0);
 			addition.Attach(ent, left_attach: 1, right_attach: 4, top_attach: 0, bottom_attach: 1, xoptions: AttachOptions.Expand, yoptions: AttachOptions.Shrink, xpadding: 0, ypadding: 0);
 			win.Add(addition);
 			// Show new additions
@@ -43,18 +43,18 @@ namespace ScoreKeeper
 		}
 
 		// Add new player
-		static void addNewPlayer(string n, Windu r)
+		static void addNewPlayer(string name, Windu win)
 		{
-			Player l = new Player(n, r);
+			new Player(name, win);
 			// Resizing even though Resizable is false; the window is requested at full screen
 			// size.
-			Rezise(r);
+			Resize(win);
 		}
 
 		// resize the window to the screen size
-		static void Rezise(Windu r)
+		static void Resize(Windu win)
 		{
-			r.Resize(addition.Screen.Width, addition.Screen.Height);
+			win.Resize(addition.Screen.Width, addition.Screen.Height);
 		}
 
 	}
