@@ -22,7 +22,7 @@ namespace ScoreKeeper
 		/// Must run after the table exists; row 0 holds the entry and Add button, so the first
 		/// player lands on row 1.
 		/// </summary>
-		public Player(string nameStrin, Windu root)
+		public Player(string playerName, Windu root)
 		{
 			// keeps the window the player is shown in
 			win = root; 
@@ -34,7 +34,7 @@ namespace ScoreKeeper
 			MainClass.addition.Resize((uint)count + 1, 7);
 
 			// creates the labels and buttons of the row
-			name = new Label(nameStrin);
+			name = new Label(playerName);
 			scoreDis = new Label("score: 0");
 			// Replaces the "score: 0" text with the "Score: " form used on every later update.
 			updScore();
@@ -96,9 +96,9 @@ namespace ScoreKeeper
 		}
 
 		// changes score function
-		private void chnScore(int x)
+		private void chnScore(int points)
 		{
-			score = score + x;
+			score = score + points;
 			updScore();
 		}
 

@@ -9,7 +9,7 @@ namespace ScoreKeeper
 	public class Windu : Window
 	{
 
-		public Windu(string x) : base(x)
+		public Windu(string title) : base(title)
 		{
 			DeleteEvent += Delete_event;
 		}
